@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+    /// <summary>
+    /// Owns one native ExportLayerTableIterator; m_pOwnedObject is null once the proxy has been
+    /// released or disposed.
+    /// </summary>
+    internal class ExportLayerTableIteratorProxy : IDisposable
+    {
+        protected unsafe global::ExportLayerTableIterator* m_pOwnedObject;
+
+        private void DestroyProxy()
+        {
+            ReleaseUnmanagedResources(true);
+            GC.SuppressFinalize((object)this);
+        }
+
+        private void FinalizeProxy()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        /// <summary>
+        /// With disposing set, the native object is destroyed right away. Without it, the object
+        /// goes to the hospice if one exists, is destroyed directly only when gld allows it, and is
+        /// otherwise left alone.
+        /// </summary>
+        internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            global::ExportLayerTableIterator* pOwnedObject_;
+            global::ExportLayerTableIterator* pTemp;
+            pOwnedObject_ = this.m_pOwnedObject;
+            // A second release finds null and does nothing, so repeated Dispose calls are
+            // harmless.
+            if (pOwnedObject_ != (global::ExportLayerTableIterator*)null)
+            {
+                if (disposing)
+                {
+                    pTemp = pOwnedObject_;
+                    global::Module1.gdf(pTemp);
+                    // The size of 32 passed to delete must match the size of the native object.
+                    global::Module1.delete((void*)pTemp, 32ul);
+                }
+                else if (global::Module1.gle() != null)
+                {
+                    global::DiscardedObjectsHospice* hospice = global::Module1.gci(global::Module1.gle());
+                    global::ExportLayerTableIterator* pOwned = this.m_pOwnedObject;
+                    // The hospice takes over the object instead of the object being freed here.
+                    global::Module1.fgb(hospice, pOwned);
+                }
+                else if (global::Module1.gld())
+                {
+                    global::ExportLayerTableIterator* pTemp_;
+                    pTemp_ = this.m_pOwnedObject;
+                    if (pTemp_ != (global::ExportLayerTableIterator*)null)
+                    {
+                        global::Module1.gdf(pTemp_);
+                        global::Module1.delete((void*)pTemp_, 32ul);
+                    }
+                }
+                // Cleared on every path, so getValidObject throws after any release.
+                this.m_pOwnedObject = null;
+            }
+        }
+
+        protected unsafe global::ExportLayerTableIterator* getValidObject()
+        {
+            global::ExportLayerTableIterator* result;
+            result = this.m_pOwnedObject;
+            // Any use after release throws, rather than handing out a freed pointer.
+            if (result == (global::ExportLayerTableIterator*)null)
+            {
+                string errString = "Cannot access disposed object of type ExportLayerTableIterator.";
+                throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\Foundation\\InterfaceAPI\\gensrc\\APIExportLayerTableProxy.cpp", 980, "Autodesk::Revit::Proxy::DB::ExportLayerTableIteratorProxy::getValidObject"), errString);
+            }
+            return result;
+        }
+
+        internal unsafe global::ExportLayerTableIterator* getNativeObjectAsExportLayerTableIterator()
+        {
+            return this.getValidObject();
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                ReleaseUnmanagedResources(true);
+                GC.SuppressFinalize((object)this);
+            }
+            else
+            {
+                ReleaseUnmanagedResources(false);
+            }
+        }
+
+        /// <summary>
+        /// KeepAlive keeps this proxy from being collected while Dispose is still running.
+        /// </summary>
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize((object)this);
+            GC.KeepAlive((object)this);
+        }
+    }
+}

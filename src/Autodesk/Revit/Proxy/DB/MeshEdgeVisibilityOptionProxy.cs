@@ -1,0 +1,12 @@
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>
+	/// Controls which mesh edges are shown.
+	/// </summary>
+	internal enum MeshEdgeVisibilityOptionProxy
+	{
+		Default,
+		ShowAll,
+		HideAll
+	}
+}
