@@ -32,7 +32,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void jav(ExportLayerInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLayerInfoProxy managedObj)
     {
-        fay(nativeObj, ref managedObj);
+        fay((ako*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void jaw(ExportLayerKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLayerKeyProxy managedObj)
     {
-        fbb(nativeObj, ref managedObj);
+        fbb((akn*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -123,7 +123,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void jax(LayerModifier* nativeObj, ref Autodesk.Revit.Proxy.DB.LayerModifierProxy managedObj)
     {
-        fbg(nativeObj, ref managedObj);
+        fbg((akm*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -303,7 +303,7 @@ internal partial class Module1
 
     internal unsafe static void jay(ExportLinetypeInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLinetypeInfoProxy managedObj)
     {
-        fby(nativeObj, ref managedObj);
+        fby((akv*)nativeObj, ref managedObj);
     }
 
     internal unsafe static void fbz(Autodesk.Revit.Proxy.DB.ExportLinetypeInfoProxy managedObj, ExportLinetypeInfo** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -348,7 +348,7 @@ internal partial class Module1
 
     internal unsafe static void jaz(ExportLinetypeKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLinetypeKeyProxy managedObj)
     {
-        fcd(nativeObj, ref managedObj);
+        fcd((aku*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -477,7 +477,7 @@ internal partial class Module1
 
     internal unsafe static void jba(ExportLineweightInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLineweightInfoProxy managedObj)
     {
-        fcv(nativeObj, ref managedObj);
+        fcv((ala*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -524,7 +524,7 @@ internal partial class Module1
 
     internal unsafe static void jbb(ExportLineweightKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLineweightKeyProxy managedObj)
     {
-        fda(nativeObj, ref managedObj);
+        fda((akz*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -653,7 +653,7 @@ internal partial class Module1
 
     internal unsafe static void jbc(ExportPatternInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportPatternInfoProxy managedObj)
     {
-        fds(nativeObj, ref managedObj);
+        fds((alf*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -700,7 +700,7 @@ internal partial class Module1
 
     internal unsafe static void jbd(ExportPatternKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportPatternKeyProxy managedObj)
     {
-        fdx(nativeObj, ref managedObj);
+        fdx((ale*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -824,7 +824,7 @@ internal partial class Module1
 
     internal unsafe static void fey(ref Autodesk.Revit.Proxy.DB.ExportFontKeyProxy managedObj, ExportFontKey** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ezz(managedObj, nativeObj, convParam);
+        ExportFontKeyManagedToNative(managedObj, nativeObj, convParam);
     }
 
     internal unsafe static void fez(ref string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -843,7 +843,7 @@ internal partial class Module1
 
     internal unsafe static void ffc(ref Autodesk.Revit.Proxy.DB.ExportFontInfoProxy managedObj, ExportFontInfo** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ezs(managedObj, nativeObj, convParam);
+        ExportFontInfoManagedToNative(managedObj, nativeObj, convParam);
     }
 
     internal unsafe static void ffe(bool* nativeObj, ref bool managedObj)

@@ -672,7 +672,7 @@ internal partial class Module1
     internal static unsafe akf* CopyConstructHandle(akf* h, akf* other)
     {
         *((long*) h) = 0L;
-        fpa(h, other);
+        InitializeManagedHandle((ams*)h, (ams*)other);
         return h;
     }
 
@@ -683,7 +683,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertExportFontKeyToNative(ref Autodesk.Revit.Proxy.DB.ExportFontKeyProxy managedObj, ExportFontKey** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        ezz(managedObj, nativeObj, convParam);
+        ExportFontKeyManagedToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_astring tag)
@@ -702,7 +702,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertExportFontInfoToNative(ref Autodesk.Revit.Proxy.DB.ExportFontInfoProxy managedObj, ExportFontInfo** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        ezs(managedObj, nativeObj, convParam);
+        ExportFontInfoManagedToNative(managedObj, nativeObj, convParam);
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using b = CrtImplementationDetails;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
@@ -20,17 +21,17 @@ internal partial class Module1
 
 	internal static unsafe void fky(ExportFontKey* nativeObj, ref ExportFontKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ezy(nativeObj, ref managedObj);
+		ezy((ajz*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fkz(ExportFontInfo* nativeObj, ref ExportFontInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ezr(nativeObj, ref managedObj);
+		ezr((aka*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flh(LayerModifier* nativeObj, ref LayerModifierProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fbg(nativeObj, ref managedObj);
+		fbg((akm*)nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -53,12 +54,12 @@ internal partial class Module1
 
 	internal static unsafe void fll(ExportLayerKey* nativeObj, ref ExportLayerKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fbb(nativeObj, ref managedObj);
+		fbb((akn*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flm(ExportLayerInfo* nativeObj, ref ExportLayerInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fay(nativeObj, ref managedObj);
+		fay((ako*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fls(aku* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -73,12 +74,12 @@ internal partial class Module1
 
 	internal static unsafe void fls(ExportLinetypeKey* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fcd(nativeObj, ref managedObj);
+		fcd((aku*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flt(ExportLinetypeInfo* nativeObj, ref ExportLinetypeInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fby(nativeObj, ref managedObj);
+		fby((akv*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fly(akz* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -93,12 +94,12 @@ internal partial class Module1
 
 	internal static unsafe void fly(ExportLineweightKey* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fda(nativeObj, ref managedObj);
+		fda((akz*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flz(ExportLineweightInfo* nativeObj, ref ExportLineweightInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fcv(nativeObj, ref managedObj);
+		fcv((ala*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fmg(ale* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -113,12 +114,12 @@ internal partial class Module1
 
 	internal static unsafe void fmg(ExportPatternKey* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fdx(nativeObj, ref managedObj);
+		fdx((ale*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fmh(ExportPatternInfo* nativeObj, ref ExportPatternInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fds(nativeObj, ref managedObj);
+		fds((alf*)nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fqv(double** _Left, double** _Right)
@@ -186,11 +187,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// End-style iterator built from the raw first word of the vector, with no conversion step.
+	/// End iterator: takes the vector's second word, its last pointer, with no conversion step.
 	/// </summary>
 	internal static unsafe std._Vector_iterator_std__allocator_ExportPatternInfo___* frg(std.vector_ExportPatternInfo___* _This, std._Vector_iterator_std__allocator_ExportPatternInfo___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -202,7 +203,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_iterator_std__allocator_ExportPatternKey___* frj(std.vector_ExportPatternKey___* _This, std._Vector_iterator_std__allocator_ExportPatternKey___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -248,7 +249,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLineweightInfo___* frs(std.vector_ExportLineweightInfo___* _This, std._Vector_const_iterator_std__allocator_ExportLineweightInfo___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -260,7 +261,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLineweightKey___* frv(std.vector_ExportLineweightKey___* _This, std._Vector_const_iterator_std__allocator_ExportLineweightKey___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -306,7 +307,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLinetypeInfo___* fse(std.vector_ExportLinetypeInfo___* _This, std._Vector_const_iterator_std__allocator_ExportLinetypeInfo___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -318,7 +319,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLinetypeKey___* fsh(std.vector_ExportLinetypeKey___* _This, std._Vector_const_iterator_std__allocator_ExportLinetypeKey___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -371,7 +372,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLayerInfo___* fsq(std.vector_ExportLayerInfo___* _This, std._Vector_const_iterator_std__allocator_ExportLayerInfo___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -383,7 +384,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportLayerKey___* fst(std.vector_ExportLayerKey___* _This, std._Vector_const_iterator_std__allocator_ExportLayerKey___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -412,7 +413,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_LayerModifier___* ftb(std.vector_LayerModifier___* _This, std._Vector_const_iterator_std__allocator_LayerModifier___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -458,7 +459,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportFontInfo___* ftm(std.vector_ExportFontInfo___* _This, std._Vector_const_iterator_std__allocator_ExportFontInfo___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -470,7 +471,7 @@ internal partial class Module1
 
 	internal static unsafe std._Vector_const_iterator_std__allocator_ExportFontKey___* ftp(std.vector_ExportFontKey___* _This, std._Vector_const_iterator_std__allocator_ExportFontKey___* _Result)
 	{
-		*(long*)_Result = *(long*)_This;
+		*(long*)_Result = *((long*)_This + 1);
 		return _Result;
 	}
 
@@ -1146,7 +1147,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe b.LanguageSupport* fzg(b.LanguageSupport* _this)
 	{
-		fzm((gcroot_String*)_this);
+		AllocateNullHandle((ava*)_this);
 		return _this;
 	}
 

@@ -1,3 +1,4 @@
+using b = CrtImplementationDetails;
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

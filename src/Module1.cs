@@ -11,7 +11,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe AString* ConstructAString(AString* self, string pString)
     {
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         eff((ATL.da*)self, pString);
         return self;
     }
@@ -161,7 +161,7 @@ internal partial class Module1
     internal static unsafe ATL.CHandle* CHandleAssign(ATL.CHandle* self, ATL.CHandle* source)
     {
         void* handle = *(void**)source;
-        *(nint*)source = 0L;
+        *(nint*)source = 0;
         *(nint*)self = (nint)handle;
         return self;
     }
@@ -177,7 +177,7 @@ internal partial class Module1
     internal static unsafe void* CHandleDetach(ATL.CHandle* self)
     {
         nint handle = *(nint*)self;
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         return (void*)handle;
     }
 
@@ -337,7 +337,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ReferenceableClass.ProxyHolder* ProxyHolderConstruct(ReferenceableClass.ProxyHolder* self)
     {
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         return self;
     }
 
@@ -634,14 +634,14 @@ internal partial class Module1
     internal static unsafe std.pd* UniquePtrMoveConstruct(std.pd* self, std.nm* _Right)
     {
         nint concept = *(nint*)_Right;
-        *(nint*)_Right = 0L;
+        *(nint*)_Right = 0;
         *(nint*)self = concept;
         return self;
     }
 
     internal static unsafe std.nm* UniquePtrConstructNull(std.nm* self, void* unused)
     {
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         return self;
     }
 
@@ -721,7 +721,7 @@ internal partial class Module1
 
     internal static unsafe std.uu* CompressedPairConstructEmpty(std.uu* self, std._Zero_then_variadic_args_t tag)
     {
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         return self;
     }
 
@@ -761,7 +761,7 @@ internal partial class Module1
     internal static unsafe OnDetachedField.OnDetachedFieldConcept* UniquePtrRelease(std.nm* self)
     {
         OnDetachedField.OnDetachedFieldConcept* result = *(OnDetachedField.OnDetachedFieldConcept**)self;
-        *(nint*)self = 0L;
+        *(nint*)self = 0;
         return result;
     }
 
@@ -1240,7 +1240,7 @@ internal partial class Module1
 
     internal static unsafe void ExportFontInfoNativeToManaged(ExportFontInfo* nativeObj, ref ExportFontInfoProxy managedObj)
     {
-        ezr(nativeObj, ref managedObj);
+        ezr((aka*)nativeObj, ref managedObj);
     }
 
     /// <summary>
@@ -1288,18 +1288,18 @@ internal partial class Module1
 
     internal static unsafe void ExportFontKeyHolderDestruct(APIUnmanagedBoxes.akc* self)
     {
-        fkd((ams*)self);
+        FreeManagedHandle((ams*)self);
     }
 
     internal static unsafe APIUnmanagedBoxes.akc* ExportFontKeyHolderCopyConstruct(APIUnmanagedBoxes.akc* self, APIUnmanagedBoxes.akc* other)
     {
-        fke((ams*)self, (ams*)other);
+        InitializeManagedHandle((ams*)self, (ams*)other);
         return self;
     }
 
     internal static unsafe void ExportFontKeyNativeToManaged(ExportFontKey* nativeObj, ref ExportFontKeyProxy managedObj)
     {
-        ezy(nativeObj, ref managedObj);
+        ezy((ajz*)nativeObj, ref managedObj);
     }
 
     /// <summary>

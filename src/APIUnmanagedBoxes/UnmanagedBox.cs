@@ -13,12 +13,12 @@ namespace APIUnmanagedBoxes {
       var p0 = this_;
       // A null destination is ignored; the source is not checked.
       if (this_ != null) {
-        global::Module1.fke((global::ams*)this_, (global::ams*)a1);
+        global::Module1.InitializeManagedHandle((global::ams*)this_, (global::ams*)a1);
       }
     }
 
     public static unsafe void Destruct(UnmanagedBox* self) {
-      global::Module1.fkd((global::ams*)self);
+      global::Module1.FreeManagedHandle((global::ams*)self);
     }
 
     private long m_handle;

@@ -9,6 +9,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ExportFontTableIteratorProxy : IDisposable
     {
+        public unsafe ExportFontTableIteratorProxy(global::ExportFontTableIterator* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_pOwnedObject = pNativeObj;
+        }
+
         protected unsafe global::ExportFontTableIterator* m_pOwnedObject;
 
         private void DestroyProxy()

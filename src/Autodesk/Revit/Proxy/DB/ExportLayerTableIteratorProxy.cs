@@ -9,6 +9,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ExportLayerTableIteratorProxy : IDisposable
     {
+        public unsafe ExportLayerTableIteratorProxy(global::ExportLayerTableIterator* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_pOwnedObject = pNativeObj;
+        }
+
         protected unsafe global::ExportLayerTableIterator* m_pOwnedObject;
 
         private void DestroyProxy()

@@ -9,6 +9,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ExportLinetypeTableIteratorProxy : IDisposable
     {
+        public unsafe ExportLinetypeTableIteratorProxy(global::ExportLinetypeTableIterator* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_pOwnedObject = pNativeObj;
+        }
+
         /// <summary>
         /// Owned native iterator; null once released, and getValidObject treats null as disposed.
         /// </summary>

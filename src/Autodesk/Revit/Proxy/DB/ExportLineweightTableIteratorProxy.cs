@@ -9,6 +9,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class ExportLineweightTableIteratorProxy : IDisposable
     {
+        public unsafe ExportLineweightTableIteratorProxy(global::ExportLineweightTableIterator* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
+        {
+            m_pOwnedObject = pNativeObj;
+        }
+
         /// <summary>
         /// Owned native iterator; null once released, and getValidObject treats null as disposed.
         /// </summary>

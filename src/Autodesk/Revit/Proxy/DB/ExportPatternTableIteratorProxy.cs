@@ -10,6 +10,10 @@ namespace Autodesk.Revit.Proxy.DB {
   /// through getValidObject throws.
   /// </summary>
   internal class ExportPatternTableIteratorProxy : System.IDisposable {
+    public unsafe ExportPatternTableIteratorProxy(global::ExportPatternTableIterator* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
+      m_pOwnedObject = pNativeObj;
+    }
+
     private void Destruct() {
       ReleaseUnmanagedResources(true);
       System.GC.SuppressFinalize(this);

@@ -11,6 +11,11 @@ namespace Autodesk.Revit.Proxy.DB {
   /// pointer takes precedence when both are set.
   /// </summary>
   internal class ImportIFCOptionsProxy : System.IDisposable {
+    public unsafe ImportIFCOptionsProxy(global::ImportIFCOptions* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
+      m_pOwnedObject = owned ? pNativeObj : null;
+      m_wpRefObject = new WeakObjectReference(owned ? null : pNativeObj);
+    }
+
     private void Destruct() {
       ReleaseUnmanagedResources(true);
       System.GC.SuppressFinalize(this);
@@ -76,7 +81,7 @@ namespace Autodesk.Revit.Proxy.DB {
       } else {
         // Yields null once the shared object is gone, and that null is reported as a disposed
         // object below.
-        p2 = m_wpRefObject.getValidPtr();
+        p2 = (global::ImportIFCOptions*)m_wpRefObject.getValidPtr();
       }
 
       if (p2 == null) {

@@ -1,0 +1,61 @@
+#pragma warning disable CA1063,CA2213
+namespace Autodesk.Revit.Proxy.DB {
+  using System.Runtime.InteropServices;
+  using ProxyExceptions = Autodesk.Revit.Proxy.Exceptions;
+
+  /// <summary>
+  /// Owns one native ExportLinetypeKey and frees it on dispose; after release every access through
+  /// getValidObject throws.
+  /// </summary>
+  internal class ExportLinetypeKeyProxy : System.IDisposable {
+    public unsafe ExportLinetypeKeyProxy(global::ExportLinetypeKey* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) {
+      m_pOwnedObject = pNativeObj;
+    }
+
+    /// <summary>
+    /// With disposing true the native object is destroyed here. From the finalizer it goes to the
+    /// host's hospice when there is one, is destroyed directly only if gld allows it, and is
+    /// otherwise left alone.
+    /// </summary>
+    internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      var p0 = m_pOwnedObject;
+      if (p0 != null) {
+        if (disposing || (global::Module1.gle() == null && global::Module1.gld())) {
+          global::Module1.gim(p0);
+          global::Module1.delete((void*)p0, 16ul);
+        } else if (global::Module1.gle() != null) {
+          global::Module1.DiscardToHospice(global::Module1.gci(global::Module1.gle()), p0, 16ul);
+        }
+
+        m_pOwnedObject = null;
+      }
+    }
+
+    protected unsafe global::ExportLinetypeKey* getValidObject() {
+      var p0 = m_pOwnedObject;
+      if (p0 == null) {
+        var p1 = "Cannot access disposed object of type ExportLinetypeKey.";
+        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportLinetypeKeyProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportLinetypeKeyProxy.getValidObject");
+        throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
+      }
+
+      return p0;
+    }
+
+    internal unsafe global::ExportLinetypeKey* getNativeObjectAsExportLinetypeKey() {
+      return getValidObject();
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      ReleaseUnmanagedResources(disposing);
+    }
+
+    public void Dispose() {
+      Dispose(true);
+      System.GC.SuppressFinalize(this);
+      System.GC.KeepAlive(this);
+    }
+
+    protected unsafe global::ExportLinetypeKey* m_pOwnedObject;
+  }
+}
