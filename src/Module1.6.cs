@@ -134,7 +134,7 @@ internal partial class Module1
             return;
         }
 
-        throw new ArgumentNullExceptionProxy(new FunctionIdProxy("Module1.6.cs", 0, "fag"), convParam.ArgName, convParam.ToString());
+        throw new ArgumentNullExceptionProxy(new FunctionIdProxy("Module1.6.cs", 137, "fag"), convParam.ArgName, convParam.ToString());
     }
 
     /// <summary>

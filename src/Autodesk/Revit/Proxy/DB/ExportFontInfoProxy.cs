@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB {
       var p0 = m_pOwnedObject;
       if (p0 == null) {
         var p1 = "Cannot access disposed object of type ExportFontInfo.";
-        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportFontInfoProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportFontInfoProxy.getValidObject");
+        var p2 = new ProxyExceptions.FunctionIdProxy("ExportFontInfoProxy.cs", 39, "ExportFontInfoProxy.getValidObject");
         throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
       }
 

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB {
       var p0 = m_pOwnedObject;
       if (p0 == null) {
         var p1 = "Cannot access disposed object of type ExportFontKey.";
-        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportFontKeyProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportFontKeyProxy.getValidObject");
+        var p2 = new ProxyExceptions.FunctionIdProxy("ExportFontKeyProxy.cs", 39, "ExportFontKeyProxy.getValidObject");
         throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
       }
 

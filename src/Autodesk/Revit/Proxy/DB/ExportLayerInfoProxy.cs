@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB {
       var p0 = m_pOwnedObject;
       if (p0 == null) {
         var p1 = "Cannot access disposed object of type ExportLayerInfo.";
-        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportLayerInfoProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportLayerInfoProxy.getValidObject");
+        var p2 = new ProxyExceptions.FunctionIdProxy("ExportLayerInfoProxy.cs", 39, "ExportLayerInfoProxy.getValidObject");
         throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
       }
 

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB {
       var p0 = m_pOwnedObject;
       if (p0 == null) {
         var p1 = "Cannot access disposed object of type ExportLinetypeInfo.";
-        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportLinetypeInfoProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportLinetypeInfoProxy.getValidObject");
+        var p2 = new ProxyExceptions.FunctionIdProxy("ExportLinetypeInfoProxy.cs", 39, "ExportLinetypeInfoProxy.getValidObject");
         throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
       }
 

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Proxy.DB {
       var p0 = m_pOwnedObject;
       if (p0 == null) {
         var p1 = "Cannot access disposed object of type ExportLineweightKey.";
-        var p2 = new ProxyExceptions.FunctionIdProxy("Autodesk/Revit/Proxy/DB/ExportLineweightKeyProxy.cs", 39, "Autodesk.Revit.Proxy.DB.ExportLineweightKeyProxy.getValidObject");
+        var p2 = new ProxyExceptions.FunctionIdProxy("ExportLineweightKeyProxy.cs", 39, "ExportLineweightKeyProxy.getValidObject");
         throw new ProxyExceptions.InvalidObjectExceptionProxy(p2, p1);
       }
 
