@@ -306,7 +306,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the load stages, each under its own message, then enables the unload work.
+    /// Runs the load stages, each under its own message (default domain, native state, the
+    /// per-process exit list and the string manager, the appdomain exit list), then enables the
+    /// unload work.
     /// </summary>
     [SecurityCritical]
     internal static unsafe void fza(b.LanguageSupport* _this)
@@ -315,9 +317,24 @@ internal partial class Module1
         fyv(_this);
         ebn = b.Progress.Finished;
 
+        fzk((gcroot_String*)_this, "The C++ module failed to load during native initialization.\n");
+        ebp = b.Progress.Started;
+        if (fyj() && !eby)
+        {
+            // The module has no native initializers to run between the two states.
+            __scrt_current_native_startup_state = __scrt_native_startup_state.initializing;
+            __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
+            ebv = true;
+            eby = true;
+        }
+        ebp = b.Progress.Finished;
+
         fzk((gcroot_String*)_this, "The C++ module failed to load during process initialization.\n");
         ebx = b.Progress.Started;
         _initatexit_m();
+        ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer stringManagerInitializer;
+        CAtlStringMgrStaticInitializerConstruct(&stringManagerInitializer);
+        RegisterAtExitCleanup();
         ebs = true;
         ebx = b.Progress.Finished;
 

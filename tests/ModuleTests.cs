@@ -67,6 +67,8 @@ public unsafe class ModuleTests
         Assert.NotEmpty(ModuleUninitializer._ModuleUninitializer);
         Assert.True(Module1.EnterLockIfInitialized());
         Assert.True(Module1.ExitLockIfInitialized());
+        Assert.False(Module1.fyk());
+        Assert.True(Module1.GetStringManager() != null);
     }
 
     [Fact]
@@ -88,6 +90,8 @@ public unsafe class ModuleTests
         Assert.Equal(44, s_ran.Count);
         Assert.Equal(new[] { "second", "first" }, s_ran.GetRange(42, 2));
         Assert.Equal(0ul, Module1.edw);
+        Assert.True(Module1.GetStringManager() == null);
+        Assert.Equal(__scrt_native_startup_state.uninitialized, Module1.__scrt_current_native_startup_state);
 
         Module1.fze(null, EventArgs.Empty);
         Assert.Equal(44, s_ran.Count);
@@ -123,9 +127,8 @@ public unsafe class ModuleTests
         var nested = Assert.Throws<ModuleLoadExceptionHandlerException>(() => Module1.fzf(state, primary));
         Module1.fzh(state);
         Module1.delete(state);
-        Module1.ebt = count;
-        Module1._initatexit_m();
-        Module1._initatexit_app_domain();
+        Module1.ebt = count - 1;
+        Module1.ModuleConstructor();
         Assert.Same(primary, nested.InnerException);
         Assert.Equal("cleanup failed", nested.NestedException.Message);
         Assert.Contains("primary", nested.ToString());

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.Exceptions;
 using Xunit;
@@ -67,14 +68,37 @@ public unsafe class ProxyTests
         Assert.Null(proxy);
     }
 
+    private static void Collect()
+    {
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+    }
+
+    /// <summary>
+    /// Makes an owning iterator proxy and a proxy referring to the host's options, and keeps
+    /// neither, so the next collection finalizes them.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static void Abandon(nint iterator, nint options)
+    {
+        new ExportLinetypeTableIteratorProxy((ExportLinetypeTableIterator*)iterator, true);
+        ImportIFCOptionsProxy proxy = null;
+        Module1.ConvertImportIFCOptionsToManaged((ImportIFCOptions*)options, ref proxy);
+    }
+
     [Fact]
     public void FinalizerPathUsesTheHospiceThenDirectDeleteElseLeavesTheObject()
     {
         try
         {
+            Collect();
             Module1.HospiceHandle = Module1.@new(8);
             var handed = (ExportLinetypeTableIterator*)Module1.@new(32);
-            new ExportLinetypeTableIteratorProxy(handed, true).ReleaseUnmanagedResources(false);
+            var shared = (ImportIFCOptions*)Module1.@new(32);
+            int blocks = Module1.HeapBlocks.Count;
+            Abandon((nint)handed, (nint)shared);
+            Collect();
+            Assert.Equal(blocks, Module1.HeapBlocks.Count);
             var options = (ImportIFCOptions*)Module1.@new(32);
             new ImportIFCOptionsProxy(options, true).ReleaseUnmanagedResources(false);
             var key = (ExportPatternKey*)Module1.@new(24);
@@ -84,6 +108,8 @@ public unsafe class ProxyTests
             Assert.Equal(3, Module1.DrainHospice());
             Assert.True(IsDestroyed(handed) && IsDestroyed(options) && IsDestroyed(key));
             Assert.False(IsAllocated(handed) || IsAllocated(options) || IsAllocated(key));
+            Assert.False(IsDestroyed(shared));
+            Module1.delete(shared);
 
             Module1.delete(Module1.HospiceHandle);
             Module1.HospiceHandle = null;

@@ -69,6 +69,10 @@ namespace Autodesk.Revit {
       System.GC.KeepAlive(this);
     }
 
+    ~WeakObjectReference() {
+      Dispose(false);
+    }
+
     private unsafe ajj* m_weakPtr;
   }
 }

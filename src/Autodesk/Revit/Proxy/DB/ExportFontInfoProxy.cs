@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportFontInfoProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportFontInfo* m_pOwnedObject;
   }
 }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportFontKeyProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportFontKey* m_pOwnedObject;
   }
 }

@@ -110,5 +110,10 @@ namespace Autodesk.Revit.Proxy.DB
             GC.SuppressFinalize((object)this);
             GC.KeepAlive((object)this);
         }
+
+        ~ExportFontTableIteratorProxy()
+        {
+            this.Dispose(false);
+        }
     }
 }

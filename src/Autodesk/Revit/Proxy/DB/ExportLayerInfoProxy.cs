@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLayerInfoProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLayerInfo* m_pOwnedObject;
   }
 }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLayerKeyProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLayerKey* m_pOwnedObject;
   }
 }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLinetypeInfoProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLinetypeInfo* m_pOwnedObject;
   }
 }

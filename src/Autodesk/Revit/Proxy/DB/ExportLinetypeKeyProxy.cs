@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLinetypeKeyProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLinetypeKey* m_pOwnedObject;
   }
 }

@@ -115,5 +115,10 @@ namespace Autodesk.Revit.Proxy.DB
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
+
+        ~ExportLinetypeTableIteratorProxy()
+        {
+            Dispose(false);
+        }
     }
 }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLinetypeTableProxy() {
+      Dispose(false);
+    }
+
     protected readonly WeakObjectReference m_wpRefObject;
     protected unsafe global::ExportLinetypeTable* m_pOwnedObject;
   }

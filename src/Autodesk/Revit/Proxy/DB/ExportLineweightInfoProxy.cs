@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLineweightInfoProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLineweightInfo* m_pOwnedObject;
   }
 }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLineweightKeyProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportLineweightKey* m_pOwnedObject;
   }
 }

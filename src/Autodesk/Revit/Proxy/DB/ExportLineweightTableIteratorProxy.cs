@@ -114,5 +114,10 @@ namespace Autodesk.Revit.Proxy.DB
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
+
+        ~ExportLineweightTableIteratorProxy()
+        {
+            Dispose(false);
+        }
     }
 }

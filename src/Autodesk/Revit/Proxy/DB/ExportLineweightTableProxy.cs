@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportLineweightTableProxy() {
+      Dispose(false);
+    }
+
     protected readonly WeakObjectReference m_wpRefObject;
     protected unsafe global::ExportLineweightTable* m_pOwnedObject;
   }

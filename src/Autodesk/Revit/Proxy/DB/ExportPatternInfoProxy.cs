@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportPatternInfoProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportPatternInfo* m_pOwnedObject;
   }
 }

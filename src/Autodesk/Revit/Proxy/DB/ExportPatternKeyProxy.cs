@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportPatternKeyProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportPatternKey* m_pOwnedObject;
   }
 }

@@ -94,6 +94,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ExportPatternTableIteratorProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::ExportPatternTableIterator* m_pOwnedObject;
   }
 }

@@ -122,6 +122,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~ImportIFCOptionsProxy() {
+      Dispose(false);
+    }
+
     protected readonly Autodesk.Revit.WeakObjectReference m_wpRefObject;
     protected unsafe global::ImportIFCOptions* m_pOwnedObject;
   }

@@ -56,6 +56,10 @@ namespace Autodesk.Revit.Proxy.DB {
       System.GC.KeepAlive(this);
     }
 
+    ~LayerModifierProxy() {
+      Dispose(false);
+    }
+
     protected unsafe global::LayerModifier* m_pOwnedObject;
   }
 }
