@@ -27,12 +27,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Converts a raw ExportLayerInfo pointer by treating it as the holder type that fay expects.
-    /// The first eight bytes at that address are read as the handle and then zeroed.
+    /// Converts a raw ExportLayerInfo pointer: it goes into a holder that fay hands to the new
+    /// proxy, which then owns the object. The object's own bytes are left as they are.
     /// </summary>
     internal unsafe static void jav(ExportLayerInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLayerInfoProxy managedObj)
     {
-        fay((ako*)nativeObj, ref managedObj);
+        ako holder;
+        *(ExportLayerInfo**)&holder = nativeObj;
+        fay(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -84,11 +86,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reinterprets the raw key pointer as the holder that fbb reads and clears.
+    /// Puts the raw key pointer in the holder that fbb reads and clears.
     /// </summary>
     internal unsafe static void jaw(ExportLayerKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLayerKeyProxy managedObj)
     {
-        fbb((akn*)nativeObj, ref managedObj);
+        akn holder;
+        *(ExportLayerKey**)&holder = nativeObj;
+        fbb(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -123,7 +127,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void jax(LayerModifier* nativeObj, ref Autodesk.Revit.Proxy.DB.LayerModifierProxy managedObj)
     {
-        fbg((akm*)nativeObj, ref managedObj);
+        akm holder;
+        *(LayerModifier**)&holder = nativeObj;
+        fbg(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -303,7 +309,9 @@ internal partial class Module1
 
     internal unsafe static void jay(ExportLinetypeInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLinetypeInfoProxy managedObj)
     {
-        fby((akv*)nativeObj, ref managedObj);
+        akv holder;
+        *(ExportLinetypeInfo**)&holder = nativeObj;
+        fby(&holder, ref managedObj);
     }
 
     internal unsafe static void fbz(Autodesk.Revit.Proxy.DB.ExportLinetypeInfoProxy managedObj, ExportLinetypeInfo** nativeObj, ManagedProxyToNativeParameter convParam)
@@ -348,7 +356,9 @@ internal partial class Module1
 
     internal unsafe static void jaz(ExportLinetypeKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLinetypeKeyProxy managedObj)
     {
-        fcd((aku*)nativeObj, ref managedObj);
+        aku holder;
+        *(ExportLinetypeKey**)&holder = nativeObj;
+        fcd(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -477,7 +487,9 @@ internal partial class Module1
 
     internal unsafe static void jba(ExportLineweightInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLineweightInfoProxy managedObj)
     {
-        fcv((ala*)nativeObj, ref managedObj);
+        ala holder;
+        *(ExportLineweightInfo**)&holder = nativeObj;
+        fcv(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -524,7 +536,9 @@ internal partial class Module1
 
     internal unsafe static void jbb(ExportLineweightKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportLineweightKeyProxy managedObj)
     {
-        fda((akz*)nativeObj, ref managedObj);
+        akz holder;
+        *(ExportLineweightKey**)&holder = nativeObj;
+        fda(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -653,7 +667,9 @@ internal partial class Module1
 
     internal unsafe static void jbc(ExportPatternInfo* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportPatternInfoProxy managedObj)
     {
-        fds((alf*)nativeObj, ref managedObj);
+        alf holder;
+        *(ExportPatternInfo**)&holder = nativeObj;
+        fds(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -700,7 +716,9 @@ internal partial class Module1
 
     internal unsafe static void jbd(ExportPatternKey* nativeObj, ref Autodesk.Revit.Proxy.DB.ExportPatternKeyProxy managedObj)
     {
-        fdx((ale*)nativeObj, ref managedObj);
+        ale holder;
+        *(ExportPatternKey**)&holder = nativeObj;
+        fdx(&holder, ref managedObj);
     }
 
     /// <summary>

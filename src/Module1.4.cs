@@ -21,17 +21,23 @@ internal partial class Module1
 
 	internal static unsafe void fky(ExportFontKey* nativeObj, ref ExportFontKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ezy((ajz*)nativeObj, ref managedObj);
+		ajz holder;
+		*(ExportFontKey**)&holder = nativeObj;
+		ezy(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fkz(ExportFontInfo* nativeObj, ref ExportFontInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ezr((aka*)nativeObj, ref managedObj);
+		aka holder;
+		*(ExportFontInfo**)&holder = nativeObj;
+		ezr(&holder, ref managedObj);
 	}
 
 	internal static unsafe void flh(LayerModifier* nativeObj, ref LayerModifierProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fbg((akm*)nativeObj, ref managedObj);
+		akm holder;
+		*(LayerModifier**)&holder = nativeObj;
+		fbg(&holder, ref managedObj);
 	}
 
 	/// <summary>
@@ -54,12 +60,16 @@ internal partial class Module1
 
 	internal static unsafe void fll(ExportLayerKey* nativeObj, ref ExportLayerKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fbb((akn*)nativeObj, ref managedObj);
+		akn holder;
+		*(ExportLayerKey**)&holder = nativeObj;
+		fbb(&holder, ref managedObj);
 	}
 
 	internal static unsafe void flm(ExportLayerInfo* nativeObj, ref ExportLayerInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fay((ako*)nativeObj, ref managedObj);
+		ako holder;
+		*(ExportLayerInfo**)&holder = nativeObj;
+		fay(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fls(aku* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -74,12 +84,16 @@ internal partial class Module1
 
 	internal static unsafe void fls(ExportLinetypeKey* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fcd((aku*)nativeObj, ref managedObj);
+		aku holder;
+		*(ExportLinetypeKey**)&holder = nativeObj;
+		fcd(&holder, ref managedObj);
 	}
 
 	internal static unsafe void flt(ExportLinetypeInfo* nativeObj, ref ExportLinetypeInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fby((akv*)nativeObj, ref managedObj);
+		akv holder;
+		*(ExportLinetypeInfo**)&holder = nativeObj;
+		fby(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fly(akz* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -94,12 +108,16 @@ internal partial class Module1
 
 	internal static unsafe void fly(ExportLineweightKey* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fda((akz*)nativeObj, ref managedObj);
+		akz holder;
+		*(ExportLineweightKey**)&holder = nativeObj;
+		fda(&holder, ref managedObj);
 	}
 
 	internal static unsafe void flz(ExportLineweightInfo* nativeObj, ref ExportLineweightInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fcv((ala*)nativeObj, ref managedObj);
+		ala holder;
+		*(ExportLineweightInfo**)&holder = nativeObj;
+		fcv(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fmg(ale* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -114,12 +132,16 @@ internal partial class Module1
 
 	internal static unsafe void fmg(ExportPatternKey* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fdx((ale*)nativeObj, ref managedObj);
+		ale holder;
+		*(ExportPatternKey**)&holder = nativeObj;
+		fdx(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fmh(ExportPatternInfo* nativeObj, ref ExportPatternInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		fds((alf*)nativeObj, ref managedObj);
+		alf holder;
+		*(ExportPatternInfo**)&holder = nativeObj;
+		fds(&holder, ref managedObj);
 	}
 
 	internal static unsafe void fqv(double** _Left, double** _Right)

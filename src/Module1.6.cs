@@ -139,7 +139,8 @@ internal partial class Module1
 
     /// <summary>
     /// Walks a native vector from its first element to its last with the element's iterator
-    /// helpers, converting each element, and returns the proxies in order.
+    /// helpers, converting a copy of each element, and returns the proxies in order. The vector
+    /// keeps its elements; each proxy owns its copy.
     /// </summary>
     private static unsafe IList<TProxy> VectorToList<TVector, TIterator, TElement, TProxy>(
         TVector* vector,
@@ -160,7 +161,9 @@ internal partial class Module1
         for (; !equal(&it, &last); next(&it))
         {
             TProxy item = default;
-            convert(element(&it), ref item, default);
+            var copy = (TElement*)@new((ulong)sizeof(TElement));
+            *copy = *element(&it);
+            convert(copy, ref item, default);
             list.Add(item);
         }
 

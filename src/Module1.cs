@@ -1240,7 +1240,9 @@ internal partial class Module1
 
     internal static unsafe void ExportFontInfoNativeToManaged(ExportFontInfo* nativeObj, ref ExportFontInfoProxy managedObj)
     {
-        ezr((aka*)nativeObj, ref managedObj);
+        aka holder;
+        *(ExportFontInfo**)&holder = nativeObj;
+        ezr(&holder, ref managedObj);
     }
 
     /// <summary>
@@ -1299,7 +1301,9 @@ internal partial class Module1
 
     internal static unsafe void ExportFontKeyNativeToManaged(ExportFontKey* nativeObj, ref ExportFontKeyProxy managedObj)
     {
-        ezy((ajz*)nativeObj, ref managedObj);
+        ajz holder;
+        *(ExportFontKey**)&holder = nativeObj;
+        ezy(&holder, ref managedObj);
     }
 
     /// <summary>

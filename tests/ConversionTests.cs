@@ -38,7 +38,7 @@ public unsafe class ConversionTests
         var objects = MakeVector(&vector, 3, elementSize);
         IList<TProxy> list = null;
         convert(&vector, ref list);
-        Assert.Equal(objects, new[] { pointerOf(list[0]), pointerOf(list[1]), pointerOf(list[2]) });
+        Assert.Equal(objects, new[] { *(nint*)pointerOf(list[0]), *(nint*)pointerOf(list[1]), *(nint*)pointerOf(list[2]) });
         foreach (var proxy in list)
         {
             proxy.Dispose();
@@ -53,9 +53,9 @@ public unsafe class ConversionTests
         IList<ExportFontKeyProxy> list = null;
         Module1.ffj(&vector, ref list);
         Assert.Equal(2, list.Count);
-        Assert.Equal(objects[0], (nint)list[0].getNativeObjectAsExportFontKey());
-        Assert.Equal(objects[1], (nint)list[1].getNativeObjectAsExportFontKey());
-        Assert.Equal(0L, **(long**)&vector);
+        Assert.Equal(objects[0], *(nint*)list[0].getNativeObjectAsExportFontKey());
+        Assert.Equal(objects[1], *(nint*)list[1].getNativeObjectAsExportFontKey());
+        Assert.Equal(objects[0], **(nint**)&vector);
         list[0].Dispose();
         list[1].Dispose();
     }

@@ -201,6 +201,23 @@ public unsafe class ProxyTests
         proxy.Dispose();
         Assert.True(IsDestroyed(info));
         Assert.False(IsAllocated(info));
+
+        // A raw pointer becomes the proxy's object, and the object's own bytes stay as they were.
+        var layerInfo = (ExportLayerInfo*)Module1.@new(64);
+        var layerKey = (ExportLayerKey*)Module1.@new(24);
+        *(long*)layerInfo = 7;
+        *(long*)layerKey = 8;
+        ExportLayerInfoProxy infoProxy = null;
+        ExportLayerKeyProxy keyProxy = null;
+        Module1.jav(layerInfo, ref infoProxy);
+        Module1.jaw(layerKey, ref keyProxy);
+        Assert.True(infoProxy.getNativeObjectAsExportLayerInfo() == layerInfo);
+        Assert.True(keyProxy.getNativeObjectAsExportLayerKey() == layerKey);
+        Assert.Equal(7L, *(long*)layerInfo);
+        Assert.Equal(8L, *(long*)layerKey);
+        infoProxy.Dispose();
+        keyProxy.Dispose();
+        Assert.False(IsAllocated(layerInfo) || IsAllocated(layerKey));
     }
 
     [Fact]
