@@ -21,23 +21,17 @@ internal partial class Module1
 
 	internal static unsafe void fky(ExportFontKey* nativeObj, ref ExportFontKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ajz holder;
-		*(ExportFontKey**)&holder = nativeObj;
-		ezy(&holder, ref managedObj);
+		ExportFontKeyNativeToManaged(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fkz(ExportFontInfo* nativeObj, ref ExportFontInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		aka holder;
-		*(ExportFontInfo**)&holder = nativeObj;
-		ezr(&holder, ref managedObj);
+		ExportFontInfoNativeToManaged(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flh(LayerModifier* nativeObj, ref LayerModifierProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		akm holder;
-		*(LayerModifier**)&holder = nativeObj;
-		fbg(&holder, ref managedObj);
+		jax(nativeObj, ref managedObj);
 	}
 
 	/// <summary>
@@ -60,16 +54,12 @@ internal partial class Module1
 
 	internal static unsafe void fll(ExportLayerKey* nativeObj, ref ExportLayerKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		akn holder;
-		*(ExportLayerKey**)&holder = nativeObj;
-		fbb(&holder, ref managedObj);
+		jaw(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flm(ExportLayerInfo* nativeObj, ref ExportLayerInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ako holder;
-		*(ExportLayerInfo**)&holder = nativeObj;
-		fay(&holder, ref managedObj);
+		jav(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fls(aku* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -84,16 +74,12 @@ internal partial class Module1
 
 	internal static unsafe void fls(ExportLinetypeKey* nativeObj, ref ExportLinetypeKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		aku holder;
-		*(ExportLinetypeKey**)&holder = nativeObj;
-		fcd(&holder, ref managedObj);
+		jaz(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flt(ExportLinetypeInfo* nativeObj, ref ExportLinetypeInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		akv holder;
-		*(ExportLinetypeInfo**)&holder = nativeObj;
-		fby(&holder, ref managedObj);
+		jay(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fly(akz* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -108,16 +94,12 @@ internal partial class Module1
 
 	internal static unsafe void fly(ExportLineweightKey* nativeObj, ref ExportLineweightKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		akz holder;
-		*(ExportLineweightKey**)&holder = nativeObj;
-		fda(&holder, ref managedObj);
+		jbb(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void flz(ExportLineweightInfo* nativeObj, ref ExportLineweightInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ala holder;
-		*(ExportLineweightInfo**)&holder = nativeObj;
-		fcv(&holder, ref managedObj);
+		jba(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fmg(ale* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
@@ -132,16 +114,12 @@ internal partial class Module1
 
 	internal static unsafe void fmg(ExportPatternKey* nativeObj, ref ExportPatternKeyProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		ale holder;
-		*(ExportPatternKey**)&holder = nativeObj;
-		fdx(&holder, ref managedObj);
+		jbd(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fmh(ExportPatternInfo* nativeObj, ref ExportPatternInfoProxy managedObj, _api_proxytype_tag_refclass _)
 	{
-		alf holder;
-		*(ExportPatternInfo**)&holder = nativeObj;
-		fds(&holder, ref managedObj);
+		jbc(nativeObj, ref managedObj);
 	}
 
 	internal static unsafe void fqv(double** _Left, double** _Right)
